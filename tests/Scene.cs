@@ -79,7 +79,5 @@ public abstract class Scene
 		}
 	}
 
-	protected static bool Shown(GameObject gameObject) => gameObject.activeSelf;
-
 	protected static void Near(float expected, float actual) => Assert.InRange(actual, expected - 0.01f, expected + 0.01f);
 }
