@@ -52,6 +52,7 @@ public class DisplayTests : Scene
 	public void StopeffectFollowsTheBrakeLight()
 	{
 		stopeffect brake = Add<stopeffect>();
+		brake.stope.SetActive(false);
 		brake.stop.intensity = 0.6f;
 		Play(0.125f);
 		Assert.True(brake.stope.activeSelf);
