@@ -1,7 +1,6 @@
 // Stand-in for the Unity engine: immediate-mode GUI and input. The host clicks, holds keys and
 // touches through Engine; what a pass draws goes to Engine.Drawn.
 using System.Collections.Generic;
-using System.Linq;
 
 namespace UnityEngine
 {
