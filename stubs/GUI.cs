@@ -11,6 +11,8 @@ namespace UnityEngine
 		/// </summary>
 		internal static readonly Stack<Vector2> groups = new Stack<Vector2>();
 
+		private static Vector2 origin => groups.Count == 0 ? new Vector2(0, 0) : groups.Peek();
+
 		public static int depth { get; set; }
 
 		public static Color color { get; set; } = Color.white;
@@ -23,7 +25,6 @@ namespace UnityEngine
 		public static bool Button(Rect position, Texture image, GUIStyle style)
 		{
 			Engine.Drawn.Add(image?.name);
-			Vector2 origin = groups.Count == 0 ? new Vector2(0, 0) : groups.Peek();
 			if (Engine.click is Vector2 point && position.Contains(point.x - origin.x, point.y - origin.y))
 			{
 				Engine.click = null;
@@ -38,7 +39,6 @@ namespace UnityEngine
 
 		public static void BeginGroup(Rect position)
 		{
-			Vector2 origin = groups.Count == 0 ? new Vector2(0, 0) : groups.Peek();
 			groups.Push(new Vector2(origin.x + position.x, origin.y + position.y));
 		}
 
