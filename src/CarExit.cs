@@ -45,16 +45,8 @@ public class CarExit : MonoBehaviour
 		Playercar.GetComponent<CarManager>().enabled = false;
         // Puts the character at spawn before the rotation edits.
         insanatransform.position = spawn.position;
-        Quaternion rotation = insanatransform.rotation;
-        // These edit raw quaternion components, not Euler angles, and copy spawn's y component.
-        rotation.x = 0;
-        insanatransform.rotation = rotation;
-        rotation = insanatransform.rotation;
-        rotation.y = spawn.rotation.y;
-        insanatransform.rotation = rotation;
-        rotation = insanatransform.rotation;
-        rotation.z = 0;
-        insanatransform.rotation = rotation;
+        // Levels the character and turns it to spawn's heading.
+        insanatransform.rotation = Quaternion.Euler(0, spawn.eulerAngles.y, 0);
     }
 
     public  IEnumerator kapat()

@@ -31,16 +31,7 @@ public class PoliceCarExit : MonoBehaviour {
         CarTex.SetActive(false);
         CarDriver.SetActive(false);
         insanatransform.position = spawn.position;
-        // Quaternion components are not Euler angles; copying spawn.rotation.y and zeroing x and z
-        // only levels the figure approximately, and Unity renormalises the result.
-        Quaternion donme = insanatransform.rotation;
-        donme.x = 0;
-        insanatransform.rotation = donme;
-        donme = insanatransform.rotation;
-        donme.y = spawn.rotation.y;
-        insanatransform.rotation = donme;
-        donme = insanatransform.rotation;
-        donme.z = 0;
-        insanatransform.rotation = donme;
+        // Levels the character and turns it to spawn's heading.
+        insanatransform.rotation = Quaternion.Euler(0, spawn.eulerAngles.y, 0);
     }
 }

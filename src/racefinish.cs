@@ -25,8 +25,7 @@ public class racefinish : MonoBehaviour
 		// Unity runs an IEnumerator OnTriggerEnter as a coroutine, so the 5-second wait below does
 		// not block the frame.
 		if (coll.gameObject.name == "finish") {
-			// finishactives is destroyed here, so a later trigger with "finishactive" would touch
-			// a destroyed object.
+			// finishactives is destroyed here, so a later trigger with "finishactive" skips it.
 			UnityEngine.Object.Destroy(finishactives);
 			Kapa.SetActive(false);
 			Kapa2.SetActive(false);
@@ -40,7 +39,9 @@ public class racefinish : MonoBehaviour
 			winner.SetActive(true);
 		}
 		if (coll.gameObject.name == "finishactive") {
-			finishactives.SetActive(true);
+			if (finishactives) {
+				finishactives.SetActive(true);
+			}
 			finishtex.SetActive(true);
 			finishactives2.SetActive(true);
 			finishkapa.SetActive(false);

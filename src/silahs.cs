@@ -32,6 +32,11 @@ public class silahs : MonoBehaviour
 				timer -= fireRate;
 			}
 		}
+		// Idle time counts for one shot at most, so firing starts at once without a backlog.
+		else if (timer > fireRate)
+		{
+			timer = fireRate;
+		}
 	}
 
 	public  void Main()

@@ -14,6 +14,7 @@ public class sinyal : MonoBehaviour
         yield return new WaitForSeconds(0.4f);
         led1.SetActive(false);
         ledler = true;
+        waiting = false;
     }
 
     public virtual IEnumerator ledler2()
@@ -21,15 +22,20 @@ public class sinyal : MonoBehaviour
         yield return new WaitForSeconds(0.4f);
         led1.SetActive(true);
         ledler = false;
+        waiting = false;
     }
 
     /// <summary>
-    /// A new coroutine starts every frame, not once per flip, so many overlapping waits finish and
-    /// toggle the LED repeatedly.
+    /// Starts one coroutine per flip and none while it waits.
     /// </summary>
     public virtual void Update()
     {
         bool a = true;
+        if (waiting)
+        {
+            return;
+        }
+        waiting = a;
         if (!ledler)
         {
             StartCoroutine(ledler1());
@@ -48,4 +54,15 @@ public class sinyal : MonoBehaviour
     /// s wait.
     /// </summary>
     public bool ledler;
+
+    /// <summary>
+    /// True while a flip's coroutine waits. Turning the object off stops that coroutine, so turning
+    /// it on again clears this.
+    /// </summary>
+    private bool waiting;
+
+    public virtual void OnEnable()
+    {
+        waiting = false;
+    }
 }

@@ -39,7 +39,6 @@ public class yuruandbutton : MonoBehaviour
         if (zip == a)
         {
             transform.Translate(Vector3.up * 3 * Time.deltaTime);
-            StartCoroutine(zipbit());
         }
 		if (ileri == a)
 		{
@@ -128,6 +127,7 @@ public class yuruandbutton : MonoBehaviour
 		bool a = true;
         anim.SetBool("jump", a);
         zip = a;
+        StartCoroutine(zipbit());
       
 	}
 

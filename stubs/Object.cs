@@ -73,12 +73,24 @@ namespace UnityEngine
 			set => SetActive(value);
 		}
 
+		/// <summary>
+		/// Turning off stops the object's coroutines; turning back on sends OnEnable to its enabled
+		/// scripts.
+		/// </summary>
 		public void SetActive(bool value)
 		{
+			bool resumes = value && !activeSelf;
 			activeSelf = value;
 			if (!value)
 			{
 				Engine.StopCoroutines(this);
+			}
+			else if (resumes)
+			{
+				foreach (MonoBehaviour script in components.OfType<MonoBehaviour>().Where(s => s.enabled).ToArray())
+				{
+					script.Call("OnEnable", null);
+				}
 			}
 		}
 

@@ -77,28 +77,27 @@ public class CarTests : Scene
 		Engine.Frame(0.01f);
 		Assert.False(exit.Playercar.GetComponent<CarManager>().enabled);
 		exit.Playercar.GetComponent<CarManager>().enabled = true;
-		foreach (var (insan, spawn, rigidbody, indi) in new (GameObject, Transform, Rigidbody, System.Action)[]
+		foreach (var (insan, spawn, character, rigidbody, indi) in new (GameObject, Transform, Transform, Rigidbody, System.Action)[]
 		{
-			(exit.insan, exit.spawn, exit.GetComponent<Rigidbody>(), exit.indi),
-			(police.insan, police.spawn, police.GetComponent<Rigidbody>(), police.indi),
+			(exit.insan, exit.spawn, exit.insanatransform, exit.GetComponent<Rigidbody>(), exit.indi),
+			(police.insan, police.spawn, police.insanatransform, police.GetComponent<Rigidbody>(), police.indi),
 		})
 		{
 			insan.SetActive(false);
 			spawn.position = new Vector3(5, 1, 5);
 			spawn.rotation = Quaternion.Euler(0, 90, 0);
+			character.rotation = Quaternion.Euler(20, 180, 10);
 			indi();
 			Assert.True(insan.activeSelf);
 			Assert.Equal(RigidbodyConstraints.FreezePositionZ, rigidbody.constraints);
+			Near(0, character.eulerAngles.x);
+			Near(90, character.eulerAngles.y);
+			Near(0, character.eulerAngles.z);
 		}
 		Assert.False(exit.Playercar.GetComponent<CarManager>().enabled);
 		Assert.False(exit.CarCam.activeSelf || exit.CarTex.activeSelf || exit.CarDriver.activeSelf);
 		Assert.False(police.CarCam.activeSelf || police.CarTex.activeSelf || police.CarDriver.activeSelf);
 		Assert.Equal(exit.spawn.position, exit.insanatransform.position);
-		Quaternion level = exit.insanatransform.rotation;
-		Assert.Equal(0, level.x);
-		Assert.Equal(0, level.z);
-		float y = exit.spawn.rotation.y;
-		Near(y / (float)System.Math.Sqrt(y * y + 1), level.y);
 	}
 
 	[Fact]

@@ -134,6 +134,12 @@ public class DisplayTests : Scene
 		Assert.Equal("Bullet(Clone)", Clones.made[0].gameObject.name);
 		Assert.Equal(gun.spawnPoint.position, Clones.made[0].position);
 		Assert.True(Clones.made[0].gameObject.activeSelf);
+		gun.shooting = false;
+		Play(3, 0.5f);
+		Clones.made.Clear();
+		gun.shooting = true;
+		Play(0.2f, 0.05f);
+		Assert.Equal(3, Clones.made.Count);
 	}
 
 	[Fact]
@@ -165,10 +171,13 @@ public class DisplayTests : Scene
 		walker.ileribirak();
 		float ground = walker.transform.position.y;
 		walker.jump();
-		Play(0.625f);
-		Near(ground + 1.875f, walker.transform.position.y);
 		Play(0.5f);
-		Near(ground + 1.875f, walker.transform.position.y);
+		Near(ground + 1.5f, walker.transform.position.y);
+		walker.jump();
+		Play(0.5f);
+		Near(ground + 3, walker.transform.position.y);
+		Play(0.5f);
+		Near(ground + 3, walker.transform.position.y);
 		walker.gunbas();
 		Play(0.125f);
 		Assert.True(walker.anim.GetBool("gun") && walker.gunmuzzle.activeSelf);
